@@ -24,7 +24,6 @@ namespace Libronix.Utility.Json.Web
 			m_jsonSettings = new JsonSerializerSettings
 			{
 				MissingMemberHandling = settings.JsonInputSettings.IgnoresExtraProperties ? MissingMemberHandling.Ignore : MissingMemberHandling.Error,
-				DateParseHandling = DateParseHandling.None,
 				ContractResolver = new PrivateSetterContractResolver(),
 			};
 		}
