@@ -13,8 +13,8 @@ string Localized(JsonNode resource, string name) =>
 string Title(JsonNode resource) => Localized(resource, "titles");
 string AbbreviatedTitle(JsonNode resource) => Localized(resource, "abbreviatedTitles");
 bool Contains(string text, string part) => text.Contains(part, StringComparison.OrdinalIgnoreCase);
-bool Matches(JsonNode resource, string part) => Contains(Title(resource), part) || Contains(AbbreviatedTitle(resource), part) ||
-	resource["authors"].AsArray().Any(x => Contains((string) x, part));
+bool MatchesTitle(JsonNode resource, string part) => Contains(Title(resource), part) || Contains(AbbreviatedTitle(resource), part);
+bool Matches(JsonNode resource, string part) => MatchesTitle(resource, part) || resource["authors"].AsArray().Any(x => Contains((string) x, part));
 JsonNode Find(string resourceId) => resources.FirstOrDefault(x => (string) x["resourceId"] == resourceId);
 
 var app = WebApplication.Create(args);
@@ -66,8 +66,7 @@ app.MapGet("/prioritizedResources.json", (string type, int? count) => type == nu
 	}));
 
 app.MapGet("/bibles.json", (string filter) => resources
-	.Where(x => (string) x["resourceType"] == bibleType &&
-		(filter == null || Contains(Title(x), filter) || Contains(AbbreviatedTitle(x), filter)))
+	.Where(x => (string) x["resourceType"] == bibleType && (filter == null || MatchesTitle(x, filter)))
 	.Select(x => new { title = Title(x), abbreviatedTitle = AbbreviatedTitle(x), resourceId = (string) x["resourceId"] }));
 
 app.Run();
